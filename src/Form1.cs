@@ -392,6 +392,7 @@ namespace space_invade
                         labelLevel.Text = "Level:" + level.ToString();
                         invadersCountRange = 6;
                         timerSpeedInvaders = 70;
+                        timerEnemy.Interval = timerSpeedInvaders;
                         labelScore.Text = "Score:" + score.ToString();
 
                         for (i = 1; i <= invadersCountRange; i++)
@@ -481,6 +482,7 @@ namespace space_invade
                     labelLevel.Text = "Level:" + level.ToString();
                     invadersCountRange = 6;
                     timerSpeedInvaders = 70;
+                    timerEnemy.Interval = timerSpeedInvaders;
                     labelScore.Text = "Score:" + score.ToString();
 
                     for (i = 1; i <= invadersCount; i++)
@@ -536,7 +538,7 @@ namespace space_invade
                     pictureBoxBullet.Left = playerP.Left + 30;
             }
 
-            if (pictureBoxBullet.Top < this.Top)
+            if (pictureBoxBullet.Top < 0)
             {
                 spaceKey = false;
                 pictureBoxBullet.Visible = false;
