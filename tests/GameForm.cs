@@ -70,7 +70,7 @@ namespace space_invade.Tests
             get { return Controls.OfType<PictureBox>().Where(p => p.Name == "").ToList(); }
         }
 
-        public int Shoot(PictureBox invader)
+        public void Shoot(PictureBox invader)
         {
             Ship.Left = invader.Left - 30;
             Up(Keys.Space);
@@ -78,9 +78,7 @@ namespace space_invade.Tests
             do
             {
                 Tick();
-                ticks++;
-            } while (Bullet.Visible && ticks < 100);
-            return ticks;
+            } while (Bullet.Visible && ++ticks < 100);
         }
     }
 

@@ -1,7 +1,9 @@
+using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -248,12 +250,12 @@ namespace space_invade.Tests
         [Fact]
         public void EscEndsProgram()
         {
-            using (Process game = Process.Start(new ProcessStartInfo("mono", "space_invade.exe") { UseShellExecute = false, WorkingDirectory = System.AppDomain.CurrentDomain.BaseDirectory }))
+            using (Process game = Process.Start(new ProcessStartInfo("mono", "space_invade.exe") { UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory }))
             {
                 try
                 {
-                    for (int n = 0; n < 100 && !User.Shows("Space Invaders"); n++) System.Threading.Thread.Sleep(200);
-                    System.Threading.Thread.Sleep(1000);
+                    for (int n = 0; n < 100 && !User.Shows("Space Invaders"); n++) Thread.Sleep(200);
+                    Thread.Sleep(1000);
                     User.Xdotool("key Escape");
                     Assert.True(game.WaitForExit(15000));
                 }
