@@ -249,7 +249,7 @@ namespace space_invade
                     if (radek[i] == 'L')
                     {
                         znak = radek[i + 1];
-                        level = znak - 48;
+                        level = znak - '0';
 
                         znak = '0';
                         count = "";
@@ -261,7 +261,7 @@ namespace space_invade
 
                     if (radek[i + 2] != ':' && radek[i + 2] != 'I')
                     {
-                        count = radek[i + 1].ToString() + (radek[i + 2].ToString());
+                        count = radek[i + 1].ToString() + radek[i + 2].ToString();
 
                         score = int.Parse(count);
 
@@ -283,7 +283,7 @@ namespace space_invade
                     if (radek[i] == 'I')
                     {
                         znak = radek[i + 1];
-                        invadersCount = znak - 48;
+                        invadersCount = znak - '0';
 
                         znak = '0';
                         count = "";
