@@ -15,7 +15,7 @@ namespace space_invade
 
         bool StopGame = false;
 
-        bool developerMode = false;
+        bool developerModeOff = false;
 
         bool leftKey, rightKey, spaceKey;
 
@@ -75,7 +75,7 @@ namespace space_invade
             pictureBoxBullet.Top = playerP.Top - 20;
             pictureBoxBullet.Visible = false;
 
-            developerMode = true;
+            developerModeOff = true;
             labelPlayerX.Visible = false;
             labelPlayerY.Visible = false;
             labelBulletX.Visible = false;
@@ -206,18 +206,18 @@ namespace space_invade
 
         private void SetdeveloperMode()
         {
-            if (developerMode == false)
+            if (developerModeOff == false)
             {
-                developerMode = true;
+                developerModeOff = true;
                 labelPlayerX.Visible = false;
                 labelPlayerY.Visible = false;
                 labelBulletX.Visible = false;
                 labelBulletY.Visible = false;
                 labelGameSpaceWidth.Visible = false;
                 labelGameSpaceHeight.Visible = false;
-            } else if (developerMode == true)
+            } else if (developerModeOff == true)
             {
-                developerMode = false;
+                developerModeOff = false;
                 labelPlayerX.Visible = true;
                 labelPlayerY.Visible = true;
                 labelBulletX.Visible = true;
