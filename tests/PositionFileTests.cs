@@ -4,7 +4,7 @@ using Xunit;
 
 namespace space_invade.Tests
 {
-    public class RuleTests
+    public class PositionFileTests
     {
         [Fact]
         public void LoadReadsOneDigitScoreAndBuildsEmptyLevel()

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace space_invade.Tests
 {
-    public class JobTests
+    public class GameTests
     {
         [Fact]
         public void StartShowsLevelOne()
