@@ -257,16 +257,14 @@ namespace space_invade
 
                     if (radek[i] == 'S')
                     {
-                    
+                        if (radek[i + 2] != ':' && radek[i + 2] != 'I')
+                        {
+                            count = radek[i + 1].ToString() + radek[i + 2].ToString();
 
-                    if (radek[i + 2] != ':' && radek[i + 2] != 'I')
-                    {
-                        count = radek[i + 1].ToString() + radek[i + 2].ToString();
+                            score = int.Parse(count);
 
-                        score = int.Parse(count);
-
-                        znak = '0';
-                        count = "";
+                            znak = '0';
+                            count = "";
                         }
 
                         if(radek[i + 1]!=':' && radek[i + 2] == ':')
